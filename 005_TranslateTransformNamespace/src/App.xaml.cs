@@ -1,0 +1,6 @@
+namespace TranslateTransformNamespace
+{
+  public partial class App : System.Windows.Application
+  {
+  }
+}
