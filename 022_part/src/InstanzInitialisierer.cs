@@ -20,3 +20,13 @@ class InstanzInitialisierer
         System.Console.ReadLine();
     }
 }
+
+class CT
+{
+    public int i;
+}
+
+struct ST
+{
+    public int i;
+}
