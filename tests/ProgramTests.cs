@@ -46,6 +46,7 @@ public class ProgramTests : IDisposable
     {
         using var process = Start(folder, program);
         process.StandardInput.WriteLine();
+        process.StandardInput.Close();
         var err = process.StandardError.ReadToEndAsync();
         string output = process.StandardOutput.ReadToEnd();
         Assert.True(process.WaitForExit(120_000), program + " did not end");
