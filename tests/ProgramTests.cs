@@ -134,7 +134,7 @@ public class ProgramTests : IDisposable
     }
 
     [Fact]
-    public void ReaderWriterLockDemoReadersSeeEveryWrite()
+    public void ReaderWriterLockDemoWritesThriceAndEachReaderReadsThrice()
     {
         string output = Run("023_part", "ReaderWriterLockDemo").Out;
         for (int i = 1; i <= 3; i++)
