@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Net.Sockets;
 using System.Text;
 using System.Text.RegularExpressions;
 using Xunit;
@@ -176,9 +177,13 @@ public class ProgramTests : IDisposable
     public void TimeClientReadsTheTimeFromTheServer()
     {
         using var server = Start("033_part", "TcpListenerDemo");
+        server.StandardInput.Close(); // read only after a failure; closed, the server then ends
         try
         {
             Assert.StartsWith("Zeitserver lauscht seit ", server.StandardOutput.ReadLine());
+            // A client that resets before it is served must not stop the server for the next one.
+            using (var reset = new TcpClient("localhost", 13000))
+                reset.LingerState = new LingerOption(true, 0);
             Assert.Matches(@"^Datum und Zeit von localhost: \d+/\d+/\d+ \d+:\d+:\d+\n$", Run("025_part", "TcpClientDemo").Out);
         }
         finally

@@ -26,6 +26,7 @@ static void Main()
                       " (IP: " + ip + ", Port: " + port + ")");
     while (true) {
       client = listener.AcceptTcpClient(); // wartet auf Anfrage (Blockade)
+      try {
       Console.WriteLine("\n" + DateTime.Now + " Anfrage von\n" +
                         "  IP-Nummer:\t" + 
                         (client.Client.RemoteEndPoint as IPEndPoint).Address + 
@@ -44,10 +45,17 @@ static void Main()
       // of stream, before Close releases the socket.
       client.Client.Shutdown(SocketShutdown.Send);
       client.Close();
+      }
+      // A client that drops or resets the connection ends only its own request, not the server.
+      catch (Exception e) {
+        Console.WriteLine(e);
+        client.Close();
+      }
     }
   }
   catch (Exception e) {
     Console.WriteLine(e);
+    listener.Stop();
     Console.ReadLine();
   }
 }}
