@@ -28,6 +28,8 @@ namespace System.Data.SqlClient
             Connection = new SqliteConnection("Data Source=" + file);
             Connection.Open();
         }
+
+        public void Close() => Connection?.Close();
     }
 
     public class SqlCommand

@@ -39,6 +39,8 @@ internal class DataReaderDemo
 			{
 				objSQLDataReader.Close();
 			}
+			// Closes the connection also when ExecuteReader threw; once closed, Close does nothing.
+			objSQLConnection.Close();
 		}
 		// Keeps the console open until Enter is pressed.
 		Console.ReadLine();
