@@ -63,6 +63,8 @@ namespace DefaultPrintQueueNamespace
             // Writing sends the job synchronously to the queue, blocking the click handler until
             // spooling ends.
             writer.Write(fd);
+            pq.Dispose();
+            ps.Dispose();
         }
     }
 }
