@@ -8,8 +8,9 @@ class ParallelInvoke
 
     static void RandomSum()
     {
-        // Each call makes its own Random, because one shared instance is not thread-safe.
-        Random rnd = new Random();
+        // Each call makes its own Random, because one shared instance is not thread-safe; a new
+        // Guid seeds it, as calls started within the same clock tick would share a time seed.
+        Random rnd = new Random(Guid.NewGuid().GetHashCode());
         double sum = 0;
 
         for (var i = 0; i < 10000000; i++)
