@@ -11,9 +11,9 @@ internal class DuaLog
     {
         // Math.Log of a negative number returns NaN.
         var nan = Log2(-1);
-        var Eight = Log2(8);
+        var three = Log2(8);
         // Any product with NaN is NaN.
-        Console.WriteLine(nan * Eight);
+        Console.WriteLine(nan * three);
         Console.Read();
     }
 }
