@@ -21,7 +21,7 @@ namespace XpsDocumentWriterNamespace
     {
       // An XPS page uses 96 units per inch
       // Margins are one inch on each side
-      double Millimeters = 96;
+      double margin = 96;
       PrintDocumentImageableArea ia = null;
       // Shows the print dialog; returns null when the user cancels, otherwise fills ia with the
       // chosen printer's page and printable-area sizes.
@@ -34,9 +34,9 @@ namespace XpsDocumentWriterNamespace
       FixedDocument doc = new FixedDocument();
       // Each text box becomes one page, in order, all sized to the full paper size.
       doc.Pages.Add(PreparePage(
-        textBox1, ia.MediaSizeWidth, ia.MediaSizeHeight, Millimeters));
+        textBox1, ia.MediaSizeWidth, ia.MediaSizeHeight, margin));
       doc.Pages.Add(PreparePage(
-        textBox2, ia.MediaSizeWidth, ia.MediaSizeHeight, Millimeters));
+        textBox2, ia.MediaSizeWidth, ia.MediaSizeHeight, margin));
       xpsdw.Write(doc);
     }
 
