@@ -25,10 +25,10 @@ class ApplicationExit : Window
 	static void Main()
 	{
 		ApplicationExit window	= new ApplicationExit();
-		Application Application = new Application();
+		Application app = new Application();
 		// Exit fires after the window has closed, so the message box appears with no owner window,
 		// reusing the stored title.
-		Application.Exit += new ExitEventHandler(window.AppOnExit);
-		Application.Run(window);
+		app.Exit += new ExitEventHandler(window.AppOnExit);
+		app.Run(window);
 	}
 }
